@@ -308,6 +308,12 @@ namespace TaldaLio.Windows.Forms
 		private void GetFavoritesPath()
 		{
 			_favoritesPath = Environment.GetFolderPath(Environment.SpecialFolder.Favorites);
+			// Where the system names no Favorites folder (Mono), the one in the user's home is used.
+			if (_favoritesPath == "")
+			{
+				_favoritesPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Favorites");
+				Directory.CreateDirectory(_favoritesPath);
+			}
 		}
 
 		// set up the file system watcher
