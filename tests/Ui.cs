@@ -66,7 +66,7 @@ namespace spiderWEB7.Tests
         /// <summary>
         /// Answers the modal dialogs that open next, in turn: a DialogResult closes a message box
         /// with it; a string is typed as the file name of a file dialog, then its button pressed.
-        /// The texts of the answered message boxes are collected in the returned list.
+        /// The caption and text of each message box answered are collected in the returned list.
         /// </summary>
         public static List<string> Answer(params object[] answers)
         {
@@ -90,7 +90,7 @@ namespace spiderWEB7.Tests
                 }
                 else
                 {
-                    seen.Add(string.Join(" ", All(dialog).OfType<Label>().Select(l => l.Text)) + dialog.Text);
+                    seen.Add(dialog.Text + ": " + Field<string>(dialog, "msgbox_text"));
                     dialog.DialogResult = (DialogResult)answer;
                 }
             };

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace spiderWEB7
@@ -11,9 +12,11 @@ namespace spiderWEB7
         public AboutBox()
         {
             InitializeComponent();
-            this.Text = "About " + Application.ProductName;
-            this.labelProductName.Text = Application.ProductName;
-            this.labelVersion.Text = "Version " + Application.ProductVersion;
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            string product = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute))).Product;
+            this.Text = "About " + product;
+            this.labelProductName.Text = product;
+            this.labelVersion.Text = "Version " + assembly.GetName().Version;
         }
 
         private void okButton_Click(object sender, EventArgs e)

@@ -177,7 +177,9 @@ namespace spiderWEB7
             // argument.
             if (CloseOnStart)
             {
-                this.Close();
+                // Posted, so that the close comes after Load: Mono cannot close a form while it
+                // is still being shown.
+                this.BeginInvoke(new MethodInvoker(this.Close));
                 return;
             }
             else
@@ -243,6 +245,8 @@ namespace spiderWEB7
                         NewBrowser("HOME");
                     }
 
+                    Settings.Default.ClosedSafe = false;
+                    Settings.Default.Save();
                 }
             }
         }

@@ -523,11 +523,11 @@ namespace TaldaLio.Windows.Forms
 			string relNewPath = newPath + (newPath.EndsWith("\\") ? "" : "\\");
 			relOldPath = relOldPath + oldUrlName + ".url";
 			relNewPath = relNewPath + newUrlName + ".url";
-			// Nothing happens if the old file is missing. File.Move throws if the new file already
+			// Nothing happens if the old file is missing. File.Copy throws if the new file already
 			// exists.
 			if (File.Exists(relOldPath))
 			{
-				File.Move(relOldPath, relNewPath);
+				File.Copy(relOldPath, relNewPath);
 				if (deleteOldUrl)
 					File.Delete(relOldPath);
 			}
@@ -688,39 +688,75 @@ namespace TaldaLio.Windows.Forms
 			}
 		}
 
+		// the folder the selected node stands for: a folder's own path, a shortcut's parent folder,
+		// or the favorites folder when nothing is selected.
+		private string SelectedNodeFolder()
+		{
+			TreeNode node = tvFavorites.SelectedNode;
+			if (node != null && node.ImageIndex != 0)
+				return (string)node.Tag;
+			if (node != null && node.Parent != null)
+				return (string)node.Parent.Tag;
+			return _favoritesPath;
+		}
+
 		private void defaultMenuItem_Click(object sender, System.EventArgs e)
 		{
-		
+			TreeNode node = tvFavorites.SelectedNode;
+			if (node == null)
+				return;
+			// a shortcut opens as a click on it does; a folder expands or collapses as the caption says
+			if (node.ImageIndex == 0)
+			{
+				if (UrlClick != null)
+					UrlClick(this, new UrlClickEventArgs((string)node.Tag));
+			}
+			else if (node.IsExpanded)
+				node.Collapse();
+			else
+				node.Expand();
 		}
 
 		private void createNewFolderMenuItem_Click(object sender, System.EventArgs e)
 		{
-		
+			// the watcher reloads the tree with the new folder in it
+			Directory.CreateDirectory(Path.Combine(SelectedNodeFolder(), "New Folder"));
 		}
 
 		private void exploreMenuItem_Click(object sender, System.EventArgs e)
 		{
-		
+			// Explorer with its folder pane
+			System.Diagnostics.Process.Start("explorer.exe", "/e,\"" + SelectedNodeFolder() + "\"");
 		}
 
 		private void openMenuItem_Click(object sender, System.EventArgs e)
 		{
-		
+			System.Diagnostics.Process.Start("explorer.exe", "\"" + SelectedNodeFolder() + "\"");
 		}
 
 		private void deleteMenuItem_Click(object sender, System.EventArgs e)
 		{
-		
+			TreeNode node = tvFavorites.SelectedNode;
+			if (node == null)
+				return;
+			if (node.ImageIndex == 0)
+				DeleteFromFavorites(SelectedNodeFolder(), node.Text);
+			else
+				Directory.Delete((string)node.Tag, true);
 		}
 
 		private void renameMenuItem_Click(object sender, System.EventArgs e)
 		{
-		
+			StartRename();
 		}
 
 		private void propertiesMenuItem_Click(object sender, System.EventArgs e)
 		{
-		
+			TreeNode node = tvFavorites.SelectedNode;
+			if (node == null)
+				return;
+			// the Tag is the target: a shortcut's URL, a folder's path
+			MessageBox.Show(node.Text + "\r\n" + node.Tag, "Properties", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
         public delegate void UrlClickEventHandler(object sender, UrlClickEventArgs e);
