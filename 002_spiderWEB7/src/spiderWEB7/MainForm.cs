@@ -144,7 +144,7 @@ namespace spiderWEB7
         void Frm_Naved(object sender, EventArgs e)
         {
             comboBox1.Items.Clear();
-            foreach (Form tab in this.MdiChildren)
+            foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
             {
                 BrowserFrm browser = (BrowserFrm)tab;
 
@@ -290,9 +290,9 @@ namespace spiderWEB7
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 bool done = false;
-                // done just records whether at least one MDI child is open. With none open, no
+                // done just records whether at least one browser is open. With none open, no
                 // prompt is shown and ClosedSafe keeps its stored value.
-                foreach (Form tab in this.MdiChildren)
+                foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
                 {
                     BrowserFrm browser = (BrowserFrm)tab;
                     done = true;
@@ -515,7 +515,7 @@ namespace spiderWEB7
                 // URLs are joined with CRLF, one per line, which is the format sWEB_file reads
                 // back. With no windows open, TXT stays null and the file is written empty.
                 string TXT = null;
-                foreach (Form tab in this.MdiChildren)
+                foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
                 {
                     BrowserFrm browser = (BrowserFrm)tab;
                     if (TXT != null)
@@ -691,7 +691,7 @@ namespace spiderWEB7
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            foreach (Form tab in this.MdiChildren)
+            foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
             {
                 BrowserFrm browser = (BrowserFrm)tab;
                 // Every browser whose URL matches is activated in turn, so the last match ends up
