@@ -18,6 +18,8 @@ dotnet build -nologo -v q "$root/stubs/mono-webkit/mono-webkit.csproj" -o "$root
 dotnet build -nologo -v q "$1" || exit 1
 
 export MONO_IOMAP=all
+# a folder watcher that, as on Windows, does not take a read for a change
+export MONO_MANAGED_WATCHER=1
 export MONO_BROWSER_ENGINE=webkit
 export MONO_PATH="$root/stubs/bin${MONO_PATH:+:$MONO_PATH}"
 export LD_LIBRARY_PATH="$root/stubs/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
