@@ -141,6 +141,17 @@ namespace spiderWEB7.Tests
         }
 
         [Fact]
+        public void SettingsAtTheirDefaultsSurviveASave()
+        {
+            Ui.ResetSettings();
+            Settings.Default.ClosedSafe = false;
+            Settings.Default.Save();
+            Settings.Default.Reload();
+            Assert.Equal("HOME", Settings.Default.LastClosedURL);
+            Assert.Equal("NULL", Settings.Default.RestartSWEB_FL);
+        }
+
+        [Fact]
         public void CloseAllBrowsersLeavesThePanel()
         {
             Ui.ResetSettings();

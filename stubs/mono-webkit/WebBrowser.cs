@@ -96,8 +96,10 @@ namespace Mono.WebKit
 		public void Go (int index) { Go (index, false); }
 		public bool Back () { if (!CanGoBack) return false; Go (-1, true); return true; }
 		public bool Forward () { if (!CanGoForward) return false; Go (1, true); return true; }
-		public void Reload () { Go (0, true); }
-		public void Reload (ReloadOption option) { Reload (); }
+		// As IE's does, a reload stays on the page without raising the navigation events again
+		// (Mono's WebBrowser reloads whenever a dialog disables the window).
+		public void Reload () { }
+		public void Reload (ReloadOption option) { }
 		public void Stop () { }
 
 		public bool CanGoBack { get { return current > 0; } }

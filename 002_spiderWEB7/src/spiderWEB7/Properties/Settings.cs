@@ -7,9 +7,12 @@ namespace spiderWEB7.Properties {
         }
         
         private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e) {
-            // URLs are added to OPNWindows in place; under Mono the collection is only written
-            // when the setting is assigned, so it is assigned to itself before each save.
-            this["OPNWindows"] = this["OPNWindows"];
+            // Mono writes a setting's value only when the setting was assigned: one still at its
+            // default would be written empty, and OPNWindows, which grows in place, unchanged.
+            // Each is assigned to itself before the save.
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                this[property.Name] = this[property.Name];
+            }
         }
     }
 }
