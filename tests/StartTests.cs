@@ -84,6 +84,12 @@ namespace spiderWEB7.Tests
             Options(main, "radioLeft", "btnCancel");
             Assert.Equal((int)MainMenuDocking.Hidden, Settings.Default.IgnDocked);
             Assert.Same(main, Ui.Panel(main).MdiParent);
+
+            // with the panel closed, nothing reopens it
+            Ui.Click(main, "ignitionToolStripMenuItem");
+            Options(main, "radioRight", "btnOK");
+            Assert.Null(Ui.Panel(main));
+            Assert.False(Settings.Default.IgnRstrt);
             Ui.Quit(main);
         }
 

@@ -38,7 +38,8 @@ namespace spiderWEB7
                     panel = form;
             }
 
-            Settings.Default.IgnRstrt = true;
+            // only a panel closed here is to reopen
+            Settings.Default.IgnRstrt = panel != null;
             Settings.Default.Save();
             if (panel != null)
                 panel.Close();
