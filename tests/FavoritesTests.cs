@@ -204,6 +204,28 @@ namespace spiderWEB7.Tests
         }
 
         [Fact]
+        public void FavoritesPathSwitchesTheTreeAndAutoPathSwitchesBack()
+        {
+            fen.AutoFavoritesPath = false;
+            fen.FavoritesPath = Path.Combine(Favorites, "News");
+            Assert.Equal(new[] { "Daily" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            fen.AutoFavoritesPath = true;
+            Assert.Equal(Favorites, fen.FavoritesPath);
+            Assert.Equal(3, tree.Nodes.Count);
+        }
+
+        [Fact]
+        public void CancelRenameKeepsTheShortcut()
+        {
+            ClickNode(Node("Top"));
+            fen.StartRename();
+            Ui.Field<TextBox>(tree, "edit_text_box").Text = "Other";
+            fen.CancelRename();
+            Assert.False(Node("Top").IsEditing);
+            Assert.True(File.Exists(Path.Combine(Favorites, "Top.url")));
+        }
+
+        [Fact]
         public void RenameShortcutKeepsTheOldOneUnlessAskedToDelete()
         {
             string news = Path.Combine(Favorites, "News");
