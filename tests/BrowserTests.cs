@@ -38,7 +38,7 @@ namespace spiderWEB7.Tests
             Assert.Equal("http://a.example/", ((BrowserFrm)main.ActiveMdiChild).WebBrowser1.Url.ToString());
 
             list.Text = "c.example";
-            list.GetType().GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Return) });
+            Ui.Raise(list, "OnKeyUp", new KeyEventArgs(Keys.Return));
             Assert.Equal("http://c.example/", Ui.Urls(main).Last());
             Ui.Quit(main);
         }
@@ -173,10 +173,9 @@ namespace spiderWEB7.Tests
             BrowserFrm page = Ui.Browsers(main).Single();
             // the page's link under the pointer, as the engine reports it
             typeof(WebBrowserBase).GetField("status", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page.WebBrowser1, "http://popup.example/");
-            MethodInfo newWindow = typeof(WebBrowser).GetMethod("OnNewWindow", BindingFlags.NonPublic | BindingFlags.Instance);
             CancelEventArgs first = new CancelEventArgs();
-            newWindow.Invoke(page.WebBrowser1, new object[] { first });
-            newWindow.Invoke(page.WebBrowser1, new object[] { new CancelEventArgs() });
+            Ui.Raise(page.WebBrowser1, "OnNewWindow", first);
+            Ui.Raise(page.WebBrowser1, "OnNewWindow", new CancelEventArgs());
             Assert.True(first.Cancel);
             Assert.Equal(new[] { "about:blank", "http://popup.example/" }, Ui.Urls(main));
             Ui.Quit(main);

@@ -54,20 +54,15 @@ namespace spiderWEB7.Tests
         void ClickNode(TreeNode node)
         {
             tree.SelectedNode = node;
-            Invoke(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
-            Invoke(tree, "OnClick", EventArgs.Empty);
-        }
-
-        static void Invoke(object target, string method, EventArgs e)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
+            Ui.Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+            Ui.Raise(tree, "OnClick", EventArgs.Empty);
         }
 
         /// <summary>Pops the context menu up on the selected node and clicks the item.</summary>
         void Menu(string item)
         {
             ContextMenu menu = Ui.Field<ContextMenu>(fen, "contextMenuDefault");
-            typeof(ContextMenu).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
+            Ui.Raise(menu, "OnPopup", EventArgs.Empty);
             Ui.Field<MenuItem>(fen, item).PerformClick();
             Application.DoEvents();
         }

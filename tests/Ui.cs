@@ -35,6 +35,12 @@ namespace spiderWEB7.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>Calls a control's protected On... method, as its window's message would.</summary>
+        public static void Raise(object target, string method, EventArgs e)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(target, new object[] { e });
+        }
+
         public static void Click(Form form, string menuItem)
         {
             Field<ToolStripItem>(form, menuItem).PerformClick();

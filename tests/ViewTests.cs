@@ -41,20 +41,15 @@ namespace spiderWEB7.Tests
             Assert.Equal(1, menu.Height);
             Assert.False(Ui.Browsers(main).Single().statusStrip1.Visible);
 
-            Raise(menu, "OnMouseEnter");
+            Ui.Raise(menu, "OnMouseEnter", EventArgs.Empty);
             Assert.Equal(24, menu.Height);
-            Raise(menu, "OnMouseLeave");
+            Ui.Raise(menu, "OnMouseLeave", EventArgs.Empty);
             Assert.Equal(1, menu.Height);
 
             Ui.Click(main, "fullscreenToolStripMenuItem");
             Assert.Equal(FormBorderStyle.Sizable, main.FormBorderStyle);
             Assert.True(Ui.Browsers(main).Single().statusStrip1.Visible);
             Ui.Quit(main);
-        }
-
-        static void Raise(Control control, string method)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -150,8 +145,7 @@ namespace spiderWEB7.Tests
             File.WriteAllText(url, "[DEFAULT]\r\nBASEURL=http://b.example/\r\n[InternetShortcut]\r\nURL=http://b.example/\r\n");
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { sweb, url, Path.Combine(dir, "c.txt") });
             var seen = Ui.Answer(DialogResult.Yes);
-            typeof(Form).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(main, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link) });
+            Ui.Raise(main, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
             Assert.Equal(new[] { "about:blank", "http://a.example/", "http://b.example/" }, Ui.Urls(main));
             Assert.Contains("does not support that filetype", seen.Single());
             Ui.Quit(main);
