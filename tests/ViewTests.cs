@@ -36,6 +36,7 @@ namespace spiderWEB7.Tests
         {
             MainForm main = Start();
             MenuStrip menu = Ui.Field<MenuStrip>(main, "MainMenu");
+            int height = menu.Height;
             Ui.Click(main, "fullscreenToolStripMenuItem");
             Assert.Equal(FormBorderStyle.None, main.FormBorderStyle);
             Assert.Equal(1, menu.Height);
@@ -49,6 +50,7 @@ namespace spiderWEB7.Tests
             Ui.Click(main, "fullscreenToolStripMenuItem");
             Assert.Equal(FormBorderStyle.Sizable, main.FormBorderStyle);
             Assert.True(Ui.Browsers(main).Single().statusStrip1.Visible);
+            Assert.Equal(height, menu.Height);
             Ui.Quit(main);
         }
 

@@ -18,6 +18,8 @@ namespace spiderWEB7
         #region Modifier Controls
 
         public bool FS;
+        // The menu's height before fullscreen, given back when fullscreen is left.
+        int MenuHeight;
         public bool Closeing;
         System.Drawing.Rectangle BNDS;
 
@@ -404,6 +406,7 @@ namespace spiderWEB7
                 WindowState = FormWindowState.Maximized;
                 WindowState = FormWindowState.Normal;
                 WindowState = FormWindowState.Maximized;
+                MenuHeight = MainMenu.Height;
                 MainMenu.AutoSize = false;
                 // A height of 1 keeps the menu present and able to receive MouseEnter while taking
                 // no visible space.
@@ -431,6 +434,9 @@ namespace spiderWEB7
 
 
                 button1.Show();
+                // Mono sizes an AutoSize menu from the height it was last given plus its padding,
+                // so a 1 px menu would come back 5 px tall: its earlier height is given back first.
+                MainMenu.Height = MenuHeight - MainMenu.Padding.Vertical;
                 MainMenu.AutoSize = true;
                 foreach (Form f in this.MdiChildren)
                 {
