@@ -49,15 +49,19 @@ namespace spiderWEB7.Tests
             Ui.ResetSettings();
             MainForm main = Ui.Start();
             main.NewBrowser("http://a.example/");
+            Ui.Click(main, "helpToolStripMenuItem1");
             string file = Path.Combine(Files.NewDir(), "session.sWEB");
             Ui.Answer(file);
             Ui.Click(main, "saveSWEBFileToolStripMenuItem");
-            Assert.Equal("about:blank\r\nhttp://a.example/", File.ReadAllText(file));
+            const string help = "http://help.example/spiderWEB/spiderWEB 7 Help DONE.html";
+            Assert.Equal("about:blank\r\nhttp://a.example/\r\n" + help, File.ReadAllText(file));
             Assert.Equal("NULL", Settings.Default.RestartSWEB_FL);
 
             Ui.Answer(file);
             Ui.Click(main, "loadSWEBFileToolStripMenuItem");
-            Assert.Equal(new[] { "about:blank", "http://a.example/", "about:blank", "http://a.example/" }, Ui.Urls(main));
+            string[] opened = { "about:blank", "http://a.example/", help };
+            Assert.Equal(opened.Concat(opened), Ui.Urls(main));
+            Assert.Equal("http://help.example/spiderWEB/spiderWEB%207%20Help%20DONE.html", Ui.Browsers(main).Last().WebBrowser1.Url.AbsoluteUri);
             Ui.Quit(main);
         }
 

@@ -71,10 +71,12 @@ namespace Mono.WebKit
 
 		public void Go (string url)
 		{
-			// An engine fixes up what it is given: a bare text becomes an http address.
+			// An engine fixes up what it is given: a bare text becomes an http address. An
+			// absolute URL is taken as it is, spaces included.
+			Uri absolute;
 			if (string.IsNullOrEmpty (url))
 				url = "about:blank";
-			else if (!Uri.IsWellFormedUriString (url, UriKind.Absolute))
+			else if (!Uri.TryCreate (url, UriKind.Absolute, out absolute))
 				url = "http://" + url;
 			if (!Open (url))
 				return;
