@@ -26,9 +26,9 @@ namespace spiderWEB7.Tests
                 Directory.Delete(Favorites, true);
             Directory.CreateDirectory(Path.Combine(Favorites, "News"));
             Directory.CreateDirectory(Path.Combine(Favorites, "Tools"));
-            Shortcut(Favorites, "Top", "http://top.example/");
-            Shortcut(Path.Combine(Favorites, "News"), "Daily", "http://daily.example/");
-            Shortcut(Path.Combine(Favorites, "Tools"), "Wrench", "http://wrench.example/");
+            Files.Shortcut(Favorites, "Top", "http://top.example/");
+            Files.Shortcut(Path.Combine(Favorites, "News"), "Daily", "http://daily.example/");
+            Files.Shortcut(Path.Combine(Favorites, "Tools"), "Wrench", "http://wrench.example/");
             Ui.ResetSettings();
             main = Ui.Start();
             fen = Ui.Field<RensaFen>(Ui.Panel(main), "rensaFen1");
@@ -38,11 +38,6 @@ namespace spiderWEB7.Tests
         public void Dispose()
         {
             Ui.Quit(main);
-        }
-
-        static void Shortcut(string folder, string name, string url)
-        {
-            File.WriteAllText(Path.Combine(folder, name + ".url"), "[DEFAULT]\r\nBASEURL=" + url + "\r\n[InternetShortcut]\r\nURL=" + url + "\r\n");
         }
 
         TreeNode Node(string text)

@@ -12,5 +12,13 @@ namespace spiderWEB7.Tests
             Directory.CreateDirectory(dir);
             return dir;
         }
+
+        /// <summary>Writes folder\name.url, an Internet shortcut to url, and gives its path.</summary>
+        public static string Shortcut(string folder, string name, string url)
+        {
+            string file = Path.Combine(folder, name + ".url");
+            File.WriteAllText(file, "[DEFAULT]\r\nBASEURL=" + url + "\r\n[InternetShortcut]\r\nURL=" + url + "\r\n");
+            return file;
+        }
     }
 }

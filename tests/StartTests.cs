@@ -27,8 +27,7 @@ namespace spiderWEB7.Tests
             string dir = Files.NewDir();
             string sweb = Path.Combine(dir, "two.sWEB");
             File.WriteAllText(sweb, "http://a.example/\r\nb.example");
-            string url = Path.Combine(dir, "c.url");
-            File.WriteAllText(url, "[DEFAULT]\r\nBASEURL=http://c.example/\r\n[InternetShortcut]\r\nURL=http://c.example/\r\n");
+            string url = Files.Shortcut(dir, "c", "http://c.example/");
             MainForm main = Ui.Start(sweb, url);
             Assert.Equal(new[] { "http://a.example/", "http://b.example/", "http://c.example/" }, Ui.Urls(main));
             Ui.Quit(main);

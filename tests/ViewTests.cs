@@ -143,8 +143,7 @@ namespace spiderWEB7.Tests
             string dir = Files.NewDir();
             string sweb = Path.Combine(dir, "s.sWEB");
             File.WriteAllText(sweb, "http://a.example/");
-            string url = Path.Combine(dir, "b.url");
-            File.WriteAllText(url, "[DEFAULT]\r\nBASEURL=http://b.example/\r\n[InternetShortcut]\r\nURL=http://b.example/\r\n");
+            string url = Files.Shortcut(dir, "b", "http://b.example/");
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { sweb, url, Path.Combine(dir, "c.txt") });
             var seen = Ui.Answer(DialogResult.Yes);
             Ui.Raise(main, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
