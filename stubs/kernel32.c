@@ -132,13 +132,11 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 		return 0;
 	}
 	fwrite(old, 1, at, f);
-	/* a section added at the end starts on a line of its own */
-	if (!has_section && at > 0 && old[at - 1] != '\n')
+	/* a section or key added after a last line with no line end starts on a line of its own */
+	if (!has_key && at > 0 && old[at - 1] != '\n')
 		fputs("\r\n", f);
 	if (!has_section)
 		fprintf(f, "[%s]\r\n", section);
-	else if (!has_key && at > 0 && old[at - 1] != '\n')
-		fputs("\r\n", f);
 	fprintf(f, "%s=%s\r\n", key, val);
 	fwrite(old + skip_to, 1, len - skip_to, f);
 	fclose(f);
