@@ -37,9 +37,9 @@ namespace spiderWEB7.Tests
             Application.DoEvents();
             Assert.Equal("http://a.example/", ((BrowserFrm)main.ActiveMdiChild).WebBrowser1.Url.ToString());
 
-            list.Text = "c.example";
+            list.Text = "http://c.example/x";
             Ui.Raise(list, "OnKeyUp", new KeyEventArgs(Keys.Return));
-            Assert.Equal("http://c.example/", Ui.Urls(main).Last());
+            Assert.Equal("http://c.example/x", Ui.Urls(main).Last());
             Ui.Quit(main);
         }
 
@@ -126,8 +126,7 @@ namespace spiderWEB7.Tests
             var seen = Ui.Answer(DialogResult.Yes);
             main = Ui.Start();
             Assert.Contains("restore your last session", seen.Single());
-            // each navigation adds every open window's URL again
-            Assert.Equal(new[] { "about:blank", "about:blank", "http://a.example/" }, Ui.Urls(main));
+            Assert.Equal(new[] { "about:blank", "http://a.example/" }, Ui.Urls(main));
             Ui.Quit(main);
         }
 

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Xml;
 using RSSReader;
 using Xunit;
 
@@ -18,6 +19,18 @@ namespace spiderWEB7.Tests
             Assert.Equal(new[] { "One", "Two" }, items.Select(i => i.Title));
             Assert.Equal(new[] { "http://one.example/", "" }, items.Select(i => i.Link));
             Assert.Equal(new[] { "First", "" }, items.Select(i => i.Description));
+        }
+
+        [Fact]
+        public void FeedFileIsLetGoAfterAFailedAndAGoodRead()
+        {
+            string feed = Path.Combine(Files.NewDir(), "feed.xml");
+            File.WriteAllText(feed, "<rss><channel>");
+            Assert.Throws<XmlException>(() => RssManager.ProcessNewsFeed(feed));
+            // the feed is written anew, as its publisher does
+            File.WriteAllText(feed, "<rss><channel><item><title>New</title></item></channel></rss>");
+            Assert.Equal("New", ((NewsItem)RssManager.ProcessNewsFeed(feed)[0]).Title);
+            File.WriteAllText(feed, "<rss/>");
         }
 
         [Fact]

@@ -144,11 +144,13 @@ namespace spiderWEB7.Tests
             string sweb = Path.Combine(dir, "s.sWEB");
             File.WriteAllText(sweb, "http://a.example/");
             string url = Files.Shortcut(dir, "b", "http://b.example/");
-            DataObject data = new DataObject(DataFormats.FileDrop, new[] { sweb, url, Path.Combine(dir, "c.txt") });
-            var seen = Ui.Answer(DialogResult.Yes);
+            string shortUrl = Path.Combine(dir, "short.url");
+            File.WriteAllText(shortUrl, "[InternetShortcut]\r\nURL=http://short.example/\r\n");
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { sweb, shortUrl, url, Path.Combine(dir, "c.txt") });
+            var seen = Ui.Answer(DialogResult.Yes, DialogResult.Yes);
             Ui.Raise(main, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
             Assert.Equal(new[] { "about:blank", "http://a.example/", "http://b.example/" }, Ui.Urls(main));
-            Assert.Contains("does not support that filetype", seen.Single());
+            Assert.Equal(2, seen.Count(s => s.Contains("does not support that filetype")));
             Ui.Quit(main);
         }
     }

@@ -28,7 +28,16 @@ namespace RSSReader
 			// Clearing the resolver stops the parser from fetching external DTDs or entities
 			// referenced by the feed.
 			rssDoc.XmlResolver = null;
-			rssDoc.Load(respStream);
+			try
+			{
+				rssDoc.Load(respStream);
+			}
+			finally
+			{
+				// The response and its stream are released even when the feed fails to load.
+				respStream.Close();
+				webResp.Close();
+			}
 
 			// We want the channel, so select by XPath
 			XmlNodeList itemNodes = rssDoc.SelectNodes("rss/channel/item");

@@ -49,7 +49,16 @@ namespace spiderWEB7
                     {
                         if (arg.Contains(".sWEB"))
                         {
-                            string[] lines = File.ReadAllLines(arg);
+                            // A missing file is reported as sWEB_file reports it, and opens nothing.
+                            string[] lines = new string[0];
+                            try
+                            {
+                                lines = File.ReadAllLines(arg);
+                            }
+                            catch
+                            {
+                                MessageBox.Show("Specified sWEB file does not exist! " + arg, "File Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                             foreach (var line in lines)
                             {
                                 if (i < 20)
@@ -59,10 +68,11 @@ namespace spiderWEB7
                                 i++;
                             }
                         }
-                        else if (arg.Contains(".url"))
+                        else if (arg.Contains(".url") && File.Exists(arg) && File.ReadAllLines(arg).Length > 3)
                         {
-                            // A .url file must have at least four lines. The fourth line (index 3)
-                            // is taken, and its "URL=" prefix is removed to leave the address.
+                            // A .url file must have at least four lines, or it is refused as an
+                            // unsupported file below. The fourth line (index 3) is taken, and its
+                            // "URL=" prefix is removed to leave the address.
                             string url = File.ReadAllLines(arg).GetValue(3).ToString().Replace("URL=", "");
                             OnLoadOpn[i] = url;
                         }
@@ -139,13 +149,13 @@ namespace spiderWEB7
         }
 
         /// <summary>
-        /// Rebuilds the browser list from scratch on each navigation. Every open window's URL is
-        /// also appended to OPNWindows and saved, so that list builds up repeats. It is only
-        /// emptied when a session is restored.
+        /// Rebuilds the browser list from scratch on each navigation. OPNWindows is rebuilt and
+        /// saved the same way, so it holds each open window's URL once.
         /// </summary>
         void Frm_Naved(object sender, EventArgs e)
         {
             comboBox1.Items.Clear();
+            Settings.Default.OPNWindows.Clear();
             foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
             {
                 BrowserFrm browser = (BrowserFrm)tab;
@@ -196,7 +206,7 @@ namespace spiderWEB7
                     if (result == DialogResult.Yes)
                     {
                         // The list is copied and then cleared before reopening. Each reopened
-                        // window navigates and appends its URL again through Frm_Naved, and
+                        // window navigates and rebuilds the list through Frm_Naved, and
                         // iterating the live collection while that happens would fail.
                         string[] SC = Settings.Default.OPNWindows.Cast<string>().ToArray();
                         Settings.Default.OPNWindows.Clear();
@@ -230,9 +240,8 @@ namespace spiderWEB7
                     // in its saved docking mode.
                     ignitionToolStripMenuItem_Click(this, null);
 
-                    // Only the first slot is tested. If the first argument produced nothing, any
-                    // later entries are ignored and the home page opens instead.
-                    if (OnLoadOpn[0] != null)
+                    // The home page opens only when no argument produced a URL.
+                    if (OnLoadOpn.Any(o => o != null))
                     {
                         foreach (string o in OnLoadOpn)
                         {
@@ -270,8 +279,9 @@ namespace spiderWEB7
                 {
                     sWEB_file(s);
                 }
-                else if (s.Contains(".url"))
+                else if (s.Contains(".url") && File.ReadAllLines(s).Length > 3)
                 {
+                    // A .url file with fewer than four lines is refused as an unsupported file.
                     string url = File.ReadAllLines(s).GetValue(3).ToString().Replace("URL=", "");
                     NewBrowser(url);
                 }
@@ -325,9 +335,9 @@ namespace spiderWEB7
                         // Cancel stops the close and leaves ClosedSafe unchanged.
                         e.Cancel = true;
                     }
-                    // Unless the user asked to reopen the windows, the restart file is reset to
-                    // the "NULL" marker.
-                    if (Closeing == false)
+                    // Unless the user asked to reopen the windows or cancelled, the restart file is
+                    // reset to the "NULL" marker.
+                    if (Closeing == false && !e.Cancel)
                     {
                         Settings.Default.RestartSWEB_FL = "NULL";
                     }
@@ -762,6 +772,7 @@ namespace spiderWEB7
             Bitmap bmp = new Bitmap(bounds.Width, bounds.Height, format);
             Graphics g = Graphics.FromImage(bmp);
             g.CopyFromScreen(bounds.Left, bounds.Top, 0, 0, bounds.Size);
+            g.Dispose();
             return bmp;
         }
 
@@ -818,9 +829,8 @@ namespace spiderWEB7
             {
                 try
                 {
-                    // The whole text is escaped as one data string, so characters such as ':' and
-                    // '/' are percent-encoded before being passed as the URL.
-                    NewBrowser(Uri.EscapeDataString(comboBox1.Text));
+                    // The text is passed as typed, as a line of a .sWEB file is.
+                    NewBrowser(comboBox1.Text);
                 }
                 catch { }
             }
