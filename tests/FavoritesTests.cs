@@ -182,6 +182,13 @@ namespace spiderWEB7.Tests
             Node("Top").EndEdit(false);
             Assert.True(File.Exists(Path.Combine(Favorites, "Renamed.url")));
             Assert.False(File.Exists(Path.Combine(Favorites, "Top.url")));
+
+            ClickNode(Node("News"));
+            Menu("renameMenuItem");
+            Ui.Field<TextBox>(tree, "edit_text_box").Text = "Old News";
+            Node("News").EndEdit(false);
+            Assert.True(File.Exists(Path.Combine(Favorites, "Old News", "Daily.url")));
+            Assert.False(Directory.Exists(Path.Combine(Favorites, "News")));
         }
 
         [Fact]
@@ -199,9 +206,18 @@ namespace spiderWEB7.Tests
             fen.AutoFavoritesPath = false;
             fen.FavoritesPath = Path.Combine(Favorites, "News");
             Assert.Equal(new[] { "Daily" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            // the watcher follows the tree to its folder and back
+            string other = Files.NewDir();
+            fen.FavoritesPath = other;
+            fen.AddToFavorites(other, "Other", "http://other.example/");
+            Settle(() => tree.Nodes.Count == 1);
+            Assert.Equal("Other", tree.Nodes[0].Text);
             fen.AutoFavoritesPath = true;
             Assert.Equal(Favorites, fen.FavoritesPath);
             Assert.Equal(3, tree.Nodes.Count);
+            fen.AddToFavorites(Favorites, "Added", "http://added.example/");
+            Settle(() => tree.Nodes.Count == 4);
+            Assert.Equal(4, tree.Nodes.Count);
         }
 
         [Fact]

@@ -57,6 +57,9 @@ namespace TaldaLio.Windows.Forms
 				{
 					components.Dispose();
 				}
+				// the watcher would go on calling Invoke on the disposed control
+				if (_fileSystemWatcher != null)
+					_fileSystemWatcher.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -281,6 +284,7 @@ namespace TaldaLio.Windows.Forms
 					_autoFavoritesPath = true;
 					GetFavoritesPath();
 					LoadFavorites();
+					_fileSystemWatcher.Path = _favoritesPath;
 				}
 				else
 					_autoFavoritesPath = value;
@@ -300,6 +304,7 @@ namespace TaldaLio.Windows.Forms
 				{
 					_favoritesPath = value;
 					LoadFavorites();
+					_fileSystemWatcher.Path = _favoritesPath;
 				}
 			}
 		}
@@ -662,7 +667,10 @@ namespace TaldaLio.Windows.Forms
 			// a change of case alone counts as a rename.
 			if (!e.CancelEdit && e.Label != null && String.Compare(e.Label, e.Node.Text, false) != 0)
 			{
-				if (e.Node.Tag != null)
+				// A folder node (image index 2) is renamed on disk; its Tag is its full path.
+				if (e.Node.ImageIndex != 0)
+					Directory.Move((string)e.Node.Tag, Path.Combine(Path.GetDirectoryName((string)e.Node.Tag), e.Label));
+				else if (e.Node.Tag != null)
 					RenameShortcut(e.Node.Text, e.Label);
 				else
 					tvFavorites.LabelEdit = false;
