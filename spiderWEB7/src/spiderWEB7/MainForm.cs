@@ -45,7 +45,7 @@ namespace spiderWEB7
                 // slots.
                 foreach (string arg in args)
                 {
-                    if (i < 20)
+                    if (i < OnLoadOpn.Length)
                     {
                         if (arg.Contains(".sWEB"))
                         {
@@ -61,7 +61,7 @@ namespace spiderWEB7
                             }
                             foreach (var line in lines)
                             {
-                                if (i < 20)
+                                if (i < OnLoadOpn.Length)
                                 {
                                     OnLoadOpn[i] = line;
                                 }
@@ -73,7 +73,7 @@ namespace spiderWEB7
                             // A .url file must have at least four lines, or it is refused as an
                             // unsupported file below. The fourth line (index 3) is taken, and its
                             // "URL=" prefix is removed to leave the address.
-                            string url = File.ReadAllLines(arg).GetValue(3).ToString().Replace("URL=", "");
+                            string url = File.ReadAllLines(arg)[3].Replace("URL=", "");
                             OnLoadOpn[i] = url;
                         }
                         else
@@ -156,10 +156,8 @@ namespace spiderWEB7
         {
             comboBox1.Items.Clear();
             Settings.Default.OPNWindows.Clear();
-            foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
+            foreach (BrowserFrm browser in this.MdiChildren.OfType<BrowserFrm>())
             {
-                BrowserFrm browser = (BrowserFrm)tab;
-
                 comboBox1.Items.Add(browser.WebBrowser1.Url.ToString());
 
                 Settings.Default.OPNWindows.Add(browser.WebBrowser1.Url.ToString());
@@ -282,7 +280,7 @@ namespace spiderWEB7
                 else if (s.Contains(".url") && File.ReadAllLines(s).Length > 3)
                 {
                     // A .url file with fewer than four lines is refused as an unsupported file.
-                    string url = File.ReadAllLines(s).GetValue(3).ToString().Replace("URL=", "");
+                    string url = File.ReadAllLines(s)[3].Replace("URL=", "");
                     NewBrowser(url);
                 }
                 else
@@ -304,17 +302,16 @@ namespace spiderWEB7
                 bool done = false;
                 // done just records whether at least one browser is open. With none open, no
                 // prompt is shown and ClosedSafe keeps its stored value.
-                foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
+                foreach (BrowserFrm browser in this.MdiChildren.OfType<BrowserFrm>())
                 {
-                    BrowserFrm browser = (BrowserFrm)tab;
                     done = true;
                 }
 
                 if (done)
                 {
-                    DialogResult asdf = MessageBox.Show("Do you want to save your open windows?", "Closing...", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
+                    DialogResult result = MessageBox.Show("Do you want to save your open windows?", "Closing...", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
 
-                    if (asdf == System.Windows.Forms.DialogResult.Yes)
+                    if (result == System.Windows.Forms.DialogResult.Yes)
                     {
                         DialogResult reopen = MessageBox.Show("Doo you want to open these windows next time spiderWEB starts up?", "Closing...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                         if (reopen == System.Windows.Forms.DialogResult.Yes)
@@ -326,7 +323,7 @@ namespace spiderWEB7
                         saveSWEBFileToolStripMenuItem_Click(this, null);
                         Settings.Default.ClosedSafe = true;
                     }
-                    else if (asdf == System.Windows.Forms.DialogResult.No)
+                    else if (result == System.Windows.Forms.DialogResult.No)
                     {
                         Settings.Default.ClosedSafe = true;
                     }
@@ -531,9 +528,8 @@ namespace spiderWEB7
                 // URLs are joined with CRLF, one per line, which is the format sWEB_file reads
                 // back. With no windows open, TXT stays null and the file is written empty.
                 string TXT = null;
-                foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
+                foreach (BrowserFrm browser in this.MdiChildren.OfType<BrowserFrm>())
                 {
-                    BrowserFrm browser = (BrowserFrm)tab;
                     if (TXT != null)
                     {
                         TXT = TXT + "\r\n" + browser.WebBrowser1.Url.ToString();
@@ -658,8 +654,8 @@ namespace spiderWEB7
 
         private void closeAllBrowsersToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult asdf = MessageBox.Show("Are you sure?", "Close all browsers...", MessageBoxButtons.YesNo);
-            if (asdf == System.Windows.Forms.DialogResult.Yes)
+            DialogResult result = MessageBox.Show("Are you sure?", "Close all browsers...", MessageBoxButtons.YesNo);
+            if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 foreach (Form tab in this.MdiChildren)
                 {
@@ -707,9 +703,8 @@ namespace spiderWEB7
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            foreach (Form tab in this.MdiChildren.OfType<BrowserFrm>())
+            foreach (BrowserFrm browser in this.MdiChildren.OfType<BrowserFrm>())
             {
-                BrowserFrm browser = (BrowserFrm)tab;
                 // Every browser whose URL matches is activated in turn, so the last match ends up
                 // in front.
                 if (browser.WebBrowser1.Url.ToString() == comboBox1.Text)
