@@ -18,7 +18,7 @@ namespace spiderWEB7
         /// <summary>
         /// Raised when the page asks for a new window; MainForm opens it as another browser.
         /// </summary>
-        public event EventHandler<NewWinda> StartNewWindow2;
+        public event EventHandler<NewWindowEventArgs> StartNewWindow2;
 
         string StartURL;
 
@@ -64,7 +64,7 @@ namespace spiderWEB7
         {
             e.Cancel = true;
             if (StartNewWindow2 != null)
-                StartNewWindow2(this, new NewWinda(WebBrowser1.StatusText));
+                StartNewWindow2(this, new NewWindowEventArgs(WebBrowser1.StatusText));
         }
 
         /// <summary>

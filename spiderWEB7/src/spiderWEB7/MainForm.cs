@@ -169,7 +169,7 @@ namespace spiderWEB7
         /// LastWin stops the same URL from opening twice in a row when a page raises several
         /// new-window requests for it.
         /// </summary>
-        void Frm_StartNewWindow2(object sender, NewWinda e)
+        void Frm_StartNewWindow2(object sender, NewWindowEventArgs e)
         {
             if (e.Url != LastWin)
             {

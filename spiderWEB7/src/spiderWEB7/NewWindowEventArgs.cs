@@ -5,11 +5,11 @@ namespace spiderWEB7
     /// <summary>
     /// Carries the URL of a new window that a page asked for.
     /// </summary>
-    public class NewWinda : EventArgs
+    public class NewWindowEventArgs : EventArgs
     {
         public string Url { get; private set; }
 
-        public NewWinda(string url)
+        public NewWindowEventArgs(string url)
         {
             Url = url;
         }
