@@ -74,7 +74,7 @@ namespace TaldaLio.Utilities
 			StringBuilder temp = new StringBuilder(255);
 			// The default is "", returned when the section, key or file is missing. The count of
 			// characters copied is not used.
-			int i = GetPrivateProfileString(section, key, "", temp, 255, path);
+			GetPrivateProfileString(section, key, "", temp, 255, path);
 			return temp.ToString();
 		}
 	}

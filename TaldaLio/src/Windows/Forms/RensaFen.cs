@@ -354,7 +354,7 @@ namespace TaldaLio.Windows.Forms
 
 			for (int i=0; i<dirs.Length; i++)
 			{
-				subDirInfo = (DirectoryInfo) dirs[i];
+				subDirInfo = dirs[i];
 				// A null currentNode means the items go at the top level of the tree.
 				if (currentNode == null)
 					node = tvFavorites.Nodes.Add(subDirInfo.Name, subDirInfo.Name, 2, 1);
