@@ -206,9 +206,9 @@ namespace spiderWEB7
                         // The list is copied and then cleared before reopening. Each reopened
                         // window navigates and rebuilds the list through Frm_Naved, and
                         // iterating the live collection while that happens would fail.
-                        string[] SC = Settings.Default.OPNWindows.Cast<string>().ToArray();
+                        string[] lastSession = Settings.Default.OPNWindows.Cast<string>().ToArray();
                         Settings.Default.OPNWindows.Clear();
-                        foreach (var item in SC)
+                        foreach (var item in lastSession)
                         {
                             NewBrowser(item);
                         }
